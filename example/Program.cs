@@ -1,6 +1,5 @@
 using System;
 using RenneDor.Ezsocio.DataEntities;
-using RenneDor.Ezsocio.RssModule;
 
 namespace RenneDor.Ezsocio.RssModule.Example
 {
@@ -25,9 +24,10 @@ namespace RenneDor.Ezsocio.RssModule.Example
             {
                 string address = BlogAddressValidate.ValidateAddress(args[0]);
                 Console.WriteLine("RSS地址: " + address);
+                int userId = int.Parse(args[1]);
                 foreach (RssInfo rssInfo in new RssReader(address).GetRssInfo())
                 {
-                    Blog blog = rssInfo.ConvertToBlog(int.Parse(args[1]));
+                    Blog blog = rssInfo.ConvertToBlog(userId);
                     Console.WriteLine();
                     Console.WriteLine("用户ID: " + blog.UserId);
                     Console.WriteLine("标题: " + blog.Title);
