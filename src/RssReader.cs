@@ -102,15 +102,19 @@ namespace RenneDor.Ezsocio.RssModule
         }
 
         /// <summary>
-        /// 转换日期，+8被解析机制认为是+88，通过该方法，将+8去掉后，解析机制才能正确解析字符串为时间对象
+        /// 转换日期，解析机制无法解析GMT+8，通过该方法，将其换成+08:00后，解析机制才能正确解析字符串为时间对象；没有日期时返回DateTime.MinValue
         /// </summary>
         /// <param name="date">原始时间字符串</param>
         /// <returns>时间对象</returns>
         private DateTime ConvertDatetime(string date)
         {
-            string converDate = date.Replace("GMT+8", "GMT");
-            converDate = converDate.Replace("GMT 8", "GMT");
-            converDate = converDate.Replace("GMT-8", "GMT");
+            if (string.IsNullOrWhiteSpace(date))
+            {
+                return DateTime.MinValue;
+            }
+            string converDate = date.Replace("GMT+8", "+08:00");
+            converDate = converDate.Replace("GMT 8", "+08:00");
+            converDate = converDate.Replace("GMT-8", "-08:00");
 
             //进行转换
             DateTime convertDate = DateTime.Parse(converDate);

@@ -14,17 +14,18 @@ namespace RenneDor.Ezsocio.RssModule.Tests
     public class RssReaderTests
     {
         /// <summary>
-        /// 测试用RSS文档：两项，第二项没有链接
+        /// 测试用RSS文档：三项，第二项没有链接，第三项没有日期
         /// </summary>
         private const string Feed = "<rss version=\"2.0\"><channel>"
             + "<item><title>一</title><description>&lt;span style=\"a\"&gt;甲&lt;/span&gt;</description>"
             + "<link>http://127.0.0.1/1</link><pubDate>Fri, 01 Jan 2010 12:00:00 GMT+8</pubDate></item>"
             + "<item><title>二</title><description>乙</description>"
             + "<pubDate>Sat, 02 Jan 2010 08:30:00 GMT</pubDate></item>"
+            + "<item><title>三</title><description>丙</description></item>"
             + "</channel></rss>";
 
         /// <summary>
-        /// 从本机HttpListener读取两项
+        /// 从本机HttpListener读取三项
         /// </summary>
         [Fact]
         public async Task GetRssInfo_ReadsItemsOfServedFeed()
@@ -48,14 +49,15 @@ namespace RenneDor.Ezsocio.RssModule.Tests
                 List<RssInfo> items = new RssReader("http://127.0.0.1:" + port + "/feed.xml").GetRssInfo();
 
                 await serving;
-                Assert.Equal(2, items.Count);
+                Assert.Equal(3, items.Count);
                 Assert.Equal("一", items[0].Title);
                 Assert.Equal("甲", items[0].Description);
                 Assert.Equal("http://127.0.0.1/1", items[0].Link);
-                Assert.Equal(new DateTime(2010, 1, 1, 12, 0, 0), items[0].PubDate.ToUniversalTime());
+                Assert.Equal(new DateTime(2010, 1, 1, 4, 0, 0), items[0].PubDate.ToUniversalTime());
                 Assert.Equal("二", items[1].Title);
                 Assert.Equal("", items[1].Link);
                 Assert.Equal(new DateTime(2010, 1, 2, 8, 30, 0), items[1].PubDate.ToUniversalTime());
+                Assert.Equal(DateTime.MinValue, items[2].PubDate);
             }
         }
 
