@@ -14,23 +14,16 @@ namespace RenneDor.Ezsocio.RssModule
         /// <returns>相应转换器</returns>
         public static IConverter CreateConverter(RssType rssType)
         {
-            IConverter converter = null;
-
             switch (rssType)
             {
                 case RssType.QQ:
-                    QQConverter qqConverter = new QQConverter();
-                    converter = qqConverter;
-                    return qqConverter;
+                    return new QQConverter();
                 case RssType.Sina:
-                    SinaConverter sinaConverter = new SinaConverter();
-                    converter = sinaConverter;
-                    return sinaConverter;
+                    return new SinaConverter();
                 case RssType.EZsocio:
-                    converter = null;
                     return null;
                 default:
-                    return converter;
+                    return null;
             }
         }
     }
