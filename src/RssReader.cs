@@ -117,9 +117,7 @@ namespace RenneDor.Ezsocio.RssModule
             converDate = converDate.Replace("GMT-8", "-08:00");
 
             //进行转换
-            DateTime convertDate = DateTime.Parse(converDate);
-
-            return convertDate;
+            return DateTime.Parse(converDate);
         }
 
 
