@@ -18,14 +18,14 @@ namespace RenneDor.Ezsocio.RssModule
         {
             //全部转化成小写
             string validateAddress = blogSource.ToLower();
-            bool condition1 = Regex.IsMatch(validateAddress, @"^[0-9]*[1-9][0-9]*$");//QQ
-            bool condition2 = Regex.IsMatch(validateAddress, @"^(http://blog.sina.com.cn/)");//新浪博客
-            bool condition3 = Regex.IsMatch(validateAddress, @"^http://blog.sina.com.cn/rss/");//新浪中间件地址
-            if (condition1)
+            bool isQQNumber = Regex.IsMatch(validateAddress, @"^[0-9]*[1-9][0-9]*$");//QQ
+            bool isSinaBlog = Regex.IsMatch(validateAddress, @"^(http://blog.sina.com.cn/)");//新浪博客
+            bool isSinaRss = Regex.IsMatch(validateAddress, @"^http://blog.sina.com.cn/rss/");//新浪中间件地址
+            if (isQQNumber)
             {
                 return ConverterFactory.CreateConverter(RssType.QQ).ConvertAddress(validateAddress);
             }
-            else if (condition2 && !condition3)
+            else if (isSinaBlog && !isSinaRss)
             {
                 return ConverterFactory.CreateConverter(RssType.Sina).ConvertAddress(validateAddress);
             }
